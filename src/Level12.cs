@@ -1,0 +1,9 @@
+public class Level12 : Level
+{
+    public static Level12 instance;
+
+    void Awake()
+    {
+        instance = this;
+    }
+}

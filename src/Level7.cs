@@ -1,0 +1,9 @@
+public class Level7 : Level
+{
+    public static Level7 instance;
+
+    void Awake()
+    {
+        instance = this;
+    }
+}
