@@ -16,7 +16,10 @@ public class Domb1 : MonoBehaviour
     /// </summary>
     static int placedCount;
    
-    int revealIndex;
+    /// <summary>
+    /// Shared the same way, so the reveal follows the placements across all the slots.
+    /// </summary>
+    static int revealIndex;
 
     // Start is called before the first frame update
     void Start()
