@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -34,7 +35,7 @@ for (int n = 1; n <= 2; n++)
 
     hook.transform.position = load.transform.position;
     Engine.Collide(hookCollider, loadCollider);
-    System.Console.WriteLine($"{load.name} carried: {AttachOnCollision_QR2.Picked}");
+    Console.WriteLine($"{load.name} carried: {AttachOnCollision_QR2.Picked}");
     hook.transform.position = new Vector3(0, 3, 0);
     Engine.Trigger(bedTrigger, loadCollider);
     Engine.Run(3);
@@ -42,9 +43,9 @@ for (int n = 1; n <= 2; n++)
     for (int i = 0; i < 2; i++)
     {
         var brick = load.transform.GetChild(i);
-        System.Console.WriteLine($"  {brick.gameObject.name} stands at {brick.position}");
+        Console.WriteLine($"  {brick.gameObject.name} stands at {brick.position}");
     }
-    System.Console.WriteLine($"  Level 7: {level.progress.text}, {(level.steps[1].activeSelf ? "next step" : "truck")} shown");
+    Console.WriteLine($"  Level 7: {level.progress.text}, {(level.steps[1].activeSelf ? "next step" : "truck")} shown");
 }
 
 static Transform Place(string name, float x, float y, float z)

@@ -26,8 +26,10 @@ namespace DG.Tweening
         internal float delay, duration, elapsed;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
-        internal Func<Action<float>> begin;
-        Action<float> apply;
+        internal Func<Vector3> getter;
+        internal Action<Vector3> setter;
+        internal Vector3 start, end;
+        bool begun;
 
         internal static void Step(float deltaTime)
         {
@@ -38,9 +40,13 @@ namespace DG.Tweening
                 {
                     continue;
                 }
-                tween.apply ??= tween.begin();
+                if (!tween.begun)
+                {
+                    tween.start = tween.getter();
+                    tween.begun = true;
+                }
                 float t = tween.duration <= 0 ? 1 : Math.Min((tween.elapsed - tween.delay) / tween.duration, 1);
-                tween.apply(t == 1 ? 1 : Evaluate(tween.ease, t));
+                tween.setter(t == 1 ? tween.end : tween.start + (tween.end - tween.start) * Evaluate(tween.ease, t));
                 if (t == 1 && all.Remove(tween))
                 {
                     tween.onComplete?.Invoke();
@@ -137,12 +143,7 @@ namespace DG.Tweening
 
         static Tweener To(Func<Vector3> getter, Action<Vector3> setter, Vector3 endValue, float duration)
         {
-            var tween = new Tweener { duration = duration };
-            tween.begin = () =>
-            {
-                var start = getter();
-                return t => setter(t == 1 ? endValue : start + (endValue - start) * t);
-            };
+            var tween = new Tweener { getter = getter, setter = setter, end = endValue, duration = duration };
             Tween.all.Add(tween);
             return tween;
         }
