@@ -9,6 +9,6 @@ public class FreakManager : MonoBehaviour {
         // The int cast truncates toward zero, so partial axis deflection reads as 0.
         cranControlls.StateRotatPart = (int)ControlFreak2.CF2Input.GetAxis("TowerCraneL&R");
         cranControlls.StateScroll = (int)ControlFreak2.CF2Input.GetAxis("TowerCraneU&D");
-        cranControlls.StateScroll = (int)ControlFreak2.CF2Input.GetAxis("Rope");
+        cranControlls.StateRope = (int)ControlFreak2.CF2Input.GetAxis("Rope");
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class CranController : MonoBehaviour
 {
-    public int StateRotatPart, StateScroll;
+    public int StateRotatPart, StateScroll, StateRope;
 }
 
 public class RCC_CarControllerV3 : MonoBehaviour
