@@ -55,10 +55,12 @@ public class AnimationTests : Scene
         crane.StateScroll = 3;
         Add<FreakManager>().cranControlls = crane;
         ControlFreak2.CF2Input.SetAxis("TowerCraneL&R", 1);
+        ControlFreak2.CF2Input.SetAxis("TowerCraneU&D", -1);
         ControlFreak2.CF2Input.SetAxis("Rope", 0.5f);
         Engine.Run(0.1f);
         Assert.Equal(1, crane.StateRotatPart);
-        Assert.Equal(0, crane.StateScroll);
+        Assert.Equal(-1, crane.StateScroll);
+        Assert.Equal(0, crane.StateRope);
     }
 
     [Fact]
