@@ -30,9 +30,11 @@ public class animationPillars : MonoBehaviour
             pillar.transform.GetChild(b).DORotate(arr[b].eulerAngles, 0.5f).SetDelay(del).SetEase(Ease.Linear);
             pillar.transform.GetChild(b).DOMove(arr[b].position, 0.5f).SetDelay(del).SetEase(Ease.Linear).OnComplete(()=> 
             {
-                // Runs once for each pillar child, so LevelComplete is called that many times,
-                // each 16 s after its pillar lands.
-                StartCoroutine(com());
+                // Only the last pillar to land starts the 16 s wait for LevelComplete.
+                if (++child == pillar.transform.childCount)
+                {
+                    StartCoroutine(com());
+                }
             });
         }
     }

@@ -94,15 +94,15 @@ public class AnimationTests : Scene
         var rig = Rig();
         Add<GameManager>().levelComplete = Make(active: false);
         var anim = Add<animationPillars>();
-        anim.pillar = Load("pillar", 1).gameObject;
+        anim.pillar = Load("pillar", 2).gameObject;
         anim.obj = At(0, 3);
         anim.Factory = At(5);
-        anim.arr = Row(1, 6);
+        anim.arr = Row(2, 6);
         anim.start();
         Engine.Run(0.1f);
         Near(anim.Factory.position, rig.transform.position);
         Assert.Equal(-110, rig.transform.eulerAngles.y);
-        Engine.Run(5);
+        Engine.Run(9);
         OnSlots(anim.pillar.transform, anim.arr);
         Engine.Run(15.5f);
         Assert.False(Complete);
