@@ -8,6 +8,7 @@ public class drop : MonoBehaviour
     public pickup check;
     Vector3 vector;
     Level3 level;
+    bool dropped;
     public ParticleSystem particle;
     void Start()
     {
@@ -23,9 +24,10 @@ public class drop : MonoBehaviour
     }
     public void OnParticleCollision(GameObject other)
     {
-        // Each particle collision while empty() is true starts another partdrop.
-        if (check.empty())
+        // Only the first particle collision while empty() is true starts partdrop.
+        if (check.empty() && !dropped)
         {
+            dropped = true;
             sand.SetActive(true);
             arrow.SetActive(false);
             StartCoroutine(partdrop());

@@ -89,10 +89,13 @@ public class Level3Tests : Scene
         Assert.True(truck.sand.activeSelf);
         Assert.False(bucket.sand.activeSelf);
         Assert.False(truck.arrow.activeSelf);
+        Enter(bucket, truck.pile.GetComponent<BoxCollider>());
+        truck.gameObject.SendMessage("OnParticleCollision", truck.particle.gameObject);
         Engine.Run(2.1f);
         Assert.False(truck.particle.isPlaying);
         Assert.False(truck.pile.activeSelf);
         Assert.True(level.steps[1].activeSelf);
+        Assert.False(level.steps[2].activeSelf);
         Engine.Run(2.1f);
         Near(new Vector3(15, 15, 15), truck.sand.transform.localScale);
     }
