@@ -11,8 +11,8 @@ public class Domb1 : MonoBehaviour
 
    
     /// <summary>
-    /// Static, so every Domb1 slot shares it and it survives scene reloads. arr needs more entries
-    /// than there are placements.
+    /// Static, so every Domb1 slot shares it; it starts again from 0 when the scene unloads. arr
+    /// needs more entries than there are placements.
     /// </summary>
     static int placedCount;
    
@@ -31,6 +31,12 @@ public class Domb1 : MonoBehaviour
     void Update()
     {
 
+    }
+
+    void OnDestroy()
+    {
+        placedCount = 0;
+        revealIndex = 0;
     }
 
     private void OnTriggerEnter(Collider other)

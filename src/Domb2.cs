@@ -16,6 +16,11 @@ public class Domb2 : MonoBehaviour
    /// </summary>
    static int count=0;
 
+    void OnDestroy()
+    {
+        count = 0;
+    }
+
     private void OnTriggerEnter(Collider other)
     {
         if (other.gameObject.tag == this.Tag)

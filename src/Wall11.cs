@@ -25,6 +25,11 @@ public class Wall11 : MonoBehaviour
 
     }
 
+    private void OnDestroy()
+    {
+        check = 0;
+    }
+
     private void OnTriggerEnter(Collider other)
     {
         if (other.gameObject.tag == s)
