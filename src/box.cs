@@ -60,11 +60,12 @@ public class box : MonoBehaviour
 
                         other.transform.GetChild(a).DOMove(pos2[a].position, 1);
                         other.transform.GetChild(a).DORotate(pos2[a].eulerAngles, 1);
-                        // Runs for every child of the second load, so fade is called once per
-                        // child.
-                        gameObject.SetActive(false);
-                        arm.DOLocalRotate (vect, 1);
-                        Level7.instance.fade();
+                        if (a == 0)
+                        {
+                            gameObject.SetActive(false);
+                            arm.DOLocalRotate (vect, 1);
+                            Level7.instance.fade();
+                        }
                     }
                 }
             });
