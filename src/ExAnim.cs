@@ -33,13 +33,13 @@ public class ExAnim : MonoBehaviour
         // Slots 0-2 keep the starting local rotations of arm, hand and body; slots 3-5 hold the
         // dig pose from the inspector.
         vect = new Vector3[6];
-        vect[0] =   new Vector3 (arm.localEulerAngles.x, arm.localEulerAngles.y, arm.localEulerAngles.z);
-        vect[1] = new Vector3(hand.localEulerAngles.x, hand.localEulerAngles.y, hand.localEulerAngles.z);
-        vect[2] = new Vector3(body.localEulerAngles.x, body.localEulerAngles.y, body.localEulerAngles.z);
+        vect[0] = arm.localEulerAngles;
+        vect[1] = hand.localEulerAngles;
+        vect[2] = body.localEulerAngles;
         vect[3] = new Vector3 (armX, armY, armZ);
         vect[4] = new Vector3(handX, handY, handZ);
         vect[5] = new Vector3(bodyX, bodyY, bodyZ);
-        vectorY = new Vector3(sandDig.localPosition.x, sandDig.localPosition.y, sandDig.localPosition.z);
+        vectorY = sandDig.localPosition;
         start();
     }
 

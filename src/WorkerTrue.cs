@@ -20,7 +20,7 @@ public class WorkerTrue : MonoBehaviour
 
     void Start()
     {
-        vect = new Vector3(rotate.transform.localEulerAngles.x, rotate.transform.localEulerAngles.y, rotate.transform.localEulerAngles.z);
+        vect = rotate.transform.localEulerAngles;
         // Target rotation and pile scale come from the Inspector fields as they are at Start.
         vect1 = new Vector3(x, y, z);
         vect2 = new Vector3(PileX, PileY, PileZ);

@@ -15,7 +15,7 @@ public class box : MonoBehaviour
         // Replaced on each delivery by the child count of the arriving load.
         child = brick.childCount;
         // The arm's starting rotation is kept so it can be turned back after the second load.
-        vect = new Vector3(arm.localEulerAngles.x, arm.localEulerAngles.y, arm.localEulerAngles.z);
+        vect = arm.localEulerAngles;
     }
     void Update()
     {
