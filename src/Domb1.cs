@@ -51,7 +51,7 @@ public class Domb1 : MonoBehaviour
             other.transform.DORotate(arr[placedCount].eulerAngles, 2).OnComplete(() =>
             {
               
-                other.transform.gameObject.SetActive(false);
+                other.gameObject.SetActive(false);
                 arr[revealIndex].gameObject.SetActive(true);
                 if(revealIndex==0)
                 {

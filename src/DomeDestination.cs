@@ -26,7 +26,7 @@ public class DomeDestination : MonoBehaviour
     {
 
         // This is captured once, so the body later rotates back to its starting local rotation.
-        vect = body.transform.localEulerAngles;
+        vect = body.localEulerAngles;
     }
 
     /// <summary>
@@ -52,7 +52,7 @@ public class DomeDestination : MonoBehaviour
             other.transform.DOMove(pos.position, 2);
             other.transform.DORotate(pos.eulerAngles, 2).OnComplete(() =>
             {
-                body.transform.DOLocalRotate(vect, 3).OnComplete(()=>{
+                body.DOLocalRotate(vect, 3).OnComplete(()=>{
 
                 
 

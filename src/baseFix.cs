@@ -41,9 +41,9 @@ public class baseFix : MonoBehaviour
                 // del starts at 0.5, so children start at 0.75 s, 1.0 s… Each scale-up begins 0.5
                 // s after its move.
                 del += 0.25f;
-                obj1.transform.GetChild(a).DORotate(pos[a].transform.eulerAngles, 0.5f).SetDelay(del);
-                obj1.transform.GetChild(a).DOMove(pos[a].transform.position, 1).SetDelay(del);
-                obj1.transform.GetChild(a).DOScale(pos[a].transform.localScale, 1).SetDelay(del + 0.5f).SetEase(Ease.InBounce).OnComplete(() =>
+                obj1.transform.GetChild(a).DORotate(pos[a].eulerAngles, 0.5f).SetDelay(del);
+                obj1.transform.GetChild(a).DOMove(pos[a].position, 1).SetDelay(del);
+                obj1.transform.GetChild(a).DOScale(pos[a].localScale, 1).SetDelay(del + 0.5f).SetEase(Ease.InBounce).OnComplete(() =>
                 {
                     // Runs for every child: the sound plays and Frm moves each time, and pillar
                     // shows after each 2 s move.
