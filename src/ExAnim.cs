@@ -12,8 +12,8 @@ public class ExAnim : MonoBehaviour
     public Transform Sandhand;
     public Transform sandDig;
     Vector3[] vect; 
-    Vector3 vector;
-    Vector3 vectorY;
+    Vector3 sandScale;
+    Vector3 digPosition;
     int counter;
     public ParticleSystem particle;
     public float armX;
@@ -39,7 +39,7 @@ public class ExAnim : MonoBehaviour
         vect[3] = new Vector3 (armX, armY, armZ);
         vect[4] = new Vector3(handX, handY, handZ);
         vect[5] = new Vector3(bodyX, bodyY, bodyZ);
-        vectorY = sandDig.localPosition;
+        digPosition = sandDig.localPosition;
         start();
     }
 
@@ -61,22 +61,22 @@ public class ExAnim : MonoBehaviour
          // Caps the dig at three drops of 2 units, so sandDig ends 6 units below its start.
          if(counter < 3)
         {
-            vectorY -= new Vector3(0f, 2f, 0f);
+            digPosition -= new Vector3(0f, 2f, 0f);
             counter++;
         }
-                sandDig.DOLocalMove(vectorY, 1f, false);
+                sandDig.DOLocalMove(digPosition, 1f, false);
                 arm.DOLocalRotate(vect[0], 2f).OnComplete(() =>
                 {
                     body.DOLocalRotate(vect[5], 2f).OnComplete(() =>
                     {
                         hand.DOLocalRotate(vect[1], 1f).OnComplete(() =>
                         {
-                            vector += new Vector3(2f, 2f, 1.2f); 
+                            sandScale += new Vector3(2f, 2f, 1.2f); 
                             particle.Play();
                             // counter was already raised this pass, so the pile scales only on
                             // passes one and two: (2,2,1.2), then (4,4,2.4).
                             if(counter < 3)
-                            sand.DOScale(vector, 2f);
+                            sand.DOScale(sandScale, 2f);
                             Sandhand.gameObject.SetActive(false);
                             StartCoroutine(Wait());
                         });

@@ -13,7 +13,7 @@ public class WorkerTrue : MonoBehaviour
 {
     public GameObject mixture, arrow, mixture1, character, rotate, pile, outline, last, TPS, CarContorl;
     public Image screen;
-    Vector3 vect, vect1, vect2;
+    Vector3 vect, pourRotation, pileScale;
     public ParticleSystem part;
     public float x, y, z;
     public float PileX, PileY, PileZ;
@@ -22,8 +22,8 @@ public class WorkerTrue : MonoBehaviour
     {
         vect = rotate.transform.localEulerAngles;
         // Target rotation and pile scale come from the Inspector fields as they are at Start.
-        vect1 = new Vector3(x, y, z);
-        vect2 = new Vector3(PileX, PileY, PileZ);
+        pourRotation = new Vector3(x, y, z);
+        pileScale = new Vector3(PileX, PileY, PileZ);
     }
 
     private void Update()
@@ -54,7 +54,7 @@ public class WorkerTrue : MonoBehaviour
             Camera.main.GetComponentInParent<FreeLookCam>().SetTarget(mixture1.transform);
             screen.DOFade(0, 1).OnComplete(() =>
             {
-                rotate.transform.DOLocalRotate(vect1, 2).OnComplete(() =>
+                rotate.transform.DOLocalRotate(pourRotation, 2).OnComplete(() =>
                 {
                     part.Play();
                     StartCoroutine(fill());
@@ -87,7 +87,7 @@ public class WorkerTrue : MonoBehaviour
     IEnumerator fill()
     {
         yield return new WaitForSeconds(1);
-        pile.transform.DOScale(vect2, 1).OnComplete(() =>
+        pile.transform.DOScale(pileScale, 1).OnComplete(() =>
         {
             part.Stop();
             faded();
